@@ -33,8 +33,7 @@ public class KoliderHendler : MonoBehaviour
         gore.offset = new Vector2(0, kamera.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y - 1.7f);
         dole.size = new Vector2(kamera.ScreenToWorldPoint(new Vector3(Screen.width*2, 0, 0)).x, 1);
         dole.offset = new Vector2(0, kamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).y - 2.5f);
-        // This height uses Screen.width, while the right wall uses Screen.height.
-        lijevo.size = new Vector2(1, kamera.ScreenToWorldPoint(new Vector3(0, Screen.width*2, 0)).y);
+        lijevo.size = new Vector2(1, kamera.ScreenToWorldPoint(new Vector3(0, Screen.height*2, 0)).y);
         lijevo.offset = new Vector2(kamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).x - 0.5f, 0);
         desno.size = new Vector2(1, kamera.ScreenToWorldPoint(new Vector3(0, Screen.height*2, 0)).y);
         // Side walls are 1 unit thick and shifted half a unit outward, so their inner face lies on

@@ -15,6 +15,7 @@ public class IgraTest
         igra.Korak("");
         var scena = igra.ToString();
         Assert.Contains("igrac2 (5.42, 0, 0)", scena);
+        Assert.Contains("lijevo (1, 15) (-3, 0)", scena);
         Assert.Contains("desno (1, 15) (3, 0)", scena);
         Assert.Contains("golovi (-2, 0, 0) (2, 0, 0)", scena);
     }
