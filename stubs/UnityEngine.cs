@@ -55,7 +55,10 @@ namespace UnityEngine
         public Vector2 velocity;
     }
 
-    public class Collision2D { }
+    public class Collision2D
+    {
+        public BoxCollider2D otherCollider;
+    }
 
     public enum KeyCode { None, W, S, UpArrow, DownArrow }
 

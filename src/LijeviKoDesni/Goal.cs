@@ -14,9 +14,7 @@ namespace LijeviKoDesni
         private int brojac2;
         private void OnCollisionEnter2D(Collision2D collision)
         {
-            // Both checks test whether a collider is assigned, not what hit this goal, so each is
-            // true whenever that field is set.
-            if(lijevi)
+            if(collision.otherCollider == lijevi)
             {
                 Debug.Log("Levi");
                 brojac1++;
@@ -24,7 +22,7 @@ namespace LijeviKoDesni
                 // left.
                 desniScore.text = brojac1.ToString();
             }
-            if(desni)
+            if(collision.otherCollider == desni)
             {
                 Debug.Log("Desni");
                 brojac2++;
