@@ -21,7 +21,7 @@ public class Igra
     public Lopta.lopta lopta = new Lopta.lopta { brzina = 5, rb = new Rigidbody2D() };
     public Transform loptaTransform = new Transform();
     public Text lijeviScore = new Text { text = "0" }, desniScore = new Text { text = "0" };
-    BoxCollider2D lijevi = new BoxCollider2D(), desni = new BoxCollider2D();
+    BoxCollider2D koliderLijevi = new BoxCollider2D(), koliderDesni = new BoxCollider2D();
     Goal golLijevi, golDesni;
     Scene scena = new Scene();
     MonoBehaviour[] skripte;
@@ -34,7 +34,7 @@ public class Igra
         Array.ForEach(skripte, skripta => Posalji(skripta, "Start"));
     }
 
-    Goal NoviGol() => new Goal { lijevi = lijevi, desni = desni, lijeviScore = lijeviScore, desniScore = desniScore, lopta = loptaTransform };
+    Goal NoviGol() => new Goal { lijevi = koliderLijevi, desni = koliderDesni, lijeviScore = lijeviScore, desniScore = desniScore, lopta = loptaTransform };
 
     static void Posalji(MonoBehaviour skripta, string poruka, params object[] argumenti)
     {
@@ -49,7 +49,7 @@ public class Igra
             case "gol":
                 var lijevi = rijeci[1] == "lijevi";
                 loptaTransform.position = (lijevi ? arena.goalLijevi : arena.goalDesni).position;
-                Posalji(lijevi ? golLijevi : golDesni, "OnCollisionEnter2D", new Collision2D { otherCollider = lijevi ? this.lijevi : desni });
+                Posalji(lijevi ? golLijevi : golDesni, "OnCollisionEnter2D", new Collision2D { otherCollider = lijevi ? koliderLijevi : koliderDesni });
                 break;
             case "ekran":
                 Screen.width = int.Parse(rijeci[1]);
